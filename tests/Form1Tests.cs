@@ -44,6 +44,17 @@ namespace Solar_Calculater.Tests
         }
 
         /// <summary>
+        /// A panel of 250 W charging 5 hours, and a battery of 100 Ah at 12 V.
+        /// </summary>
+        private void EnterPanelAndBattery()
+        {
+            Set("textBox57", "250");
+            Set("textBox58", "5");
+            Set("textBox59", "100");
+            Set("textBox60", "12");
+        }
+
+        /// <summary>
         /// Clicks the button and closes the message box that it opens, returning the box's text,
         /// or null when none opened.
         /// </summary>
@@ -101,10 +112,7 @@ namespace Solar_Calculater.Tests
         [Fact]
         public void PanelsAndBatteriesRoundUp()
         {
-            Set("textBox57", "250");
-            Set("textBox58", "5");
-            Set("textBox59", "100");
-            Set("textBox60", "12");
+            EnterPanelAndBattery();
 
             Set("textBox61", "3000");
             Get<Button>("button1").PerformClick();
@@ -121,10 +129,7 @@ namespace Solar_Calculater.Tests
         {
             Set("textBox55", "7");
             Set("textBox56", "8");
-            Set("textBox57", "250");
-            Set("textBox58", "5");
-            Set("textBox59", "100");
-            Set("textBox60", "12");
+            EnterPanelAndBattery();
 
             Assert.Equal("Calculate total energy first", MessageOf("button1"));
 
