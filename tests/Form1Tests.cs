@@ -56,7 +56,7 @@ namespace Solar_Calculater.Tests
 
         /// <summary>
         /// Clicks the button and closes the message box that it opens, returning the box's text,
-        /// or null when none opened.
+        /// or null when none opened. Mono, which runs these tests, keeps the text in msgbox_text.
         /// </summary>
         private string MessageOf(string button)
         {
