@@ -386,179 +386,186 @@ namespace Solar_Calculater
             totalEnergy = 0.0;
             energy = 0.0;
 
-            if (comboBox1.Text != "0")
+            try
             {
-                // Each row adds the product of its two combo boxes and its text box. The factors
-                // are multiplied, so their order has no effect; for example 2 × 3 × 100 adds 600
-                // to the total.
-                totalEnergy += (Convert.ToDouble(comboBox1.Text) * Convert.ToDouble(comboBox2.Text) * Convert.ToDouble(textBox2.Text));
-                energy += Convert.ToDouble(textBox2.Text) * Convert.ToDouble(comboBox1.Text);
-            }
-            if (comboBox8.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox8.Text) * Convert.ToDouble(comboBox7.Text) * Convert.ToDouble(textBox4.Text);
-                energy += Convert.ToDouble(textBox4.Text) * Convert.ToDouble(comboBox8.Text);
-            }
-            if (comboBox10.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox10.Text) * Convert.ToDouble(comboBox9.Text) * Convert.ToDouble(textBox5.Text);
-                energy += Convert.ToDouble(textBox5.Text) * Convert.ToDouble(comboBox10.Text);
-            }
-            if (comboBox12.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox12.Text) * Convert.ToDouble(comboBox11.Text) * Convert.ToDouble(textBox6.Text);
-                energy += Convert.ToDouble(textBox6.Text) * Convert.ToDouble(comboBox12.Text);
-            }
-            if (comboBox14.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox14.Text) * Convert.ToDouble(comboBox13.Text) * Convert.ToDouble(textBox7.Text);
-                energy += Convert.ToDouble(textBox7.Text) * Convert.ToDouble(comboBox14.Text);
-            }
-            if (comboBox18.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox18.Text) * Convert.ToDouble(comboBox17.Text) * Convert.ToDouble(textBox9.Text);
-                energy += Convert.ToDouble(textBox9.Text) * Convert.ToDouble(comboBox18.Text);
-            }
-            if (comboBox20.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox20.Text) * Convert.ToDouble(comboBox19.Text) * Convert.ToDouble(textBox10.Text);
-                energy += Convert.ToDouble(textBox10.Text) * Convert.ToDouble(comboBox20.Text);
-            }
-            if (comboBox22.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox22.Text) * Convert.ToDouble(comboBox21.Text) * Convert.ToDouble(textBox11.Text);
-                energy += Convert.ToDouble(textBox11.Text) * Convert.ToDouble(comboBox22.Text);
-            }
-            if (comboBox30.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox30.Text) * Convert.ToDouble(comboBox29.Text) * Convert.ToDouble(textBox15.Text);
-                energy += Convert.ToDouble(textBox15.Text) * Convert.ToDouble(comboBox30.Text);
-            }
-            if (comboBox36.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox36.Text) * Convert.ToDouble(comboBox35.Text) * Convert.ToDouble(textBox18.Text);
-                energy += Convert.ToDouble(textBox18.Text) * Convert.ToDouble(comboBox36.Text);
-            }
-            if (comboBox38.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox38.Text) * Convert.ToDouble(comboBox37.Text) * Convert.ToDouble(textBox19.Text);
-                energy += Convert.ToDouble(textBox19.Text) * Convert.ToDouble(comboBox38.Text);
-            }
-            if (comboBox40.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox40.Text) * Convert.ToDouble(comboBox39.Text) * Convert.ToDouble(textBox20.Text);
-                energy += Convert.ToDouble(textBox20.Text) * Convert.ToDouble(comboBox40.Text);
-            }
-            if (comboBox42.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox42.Text) * Convert.ToDouble(comboBox41.Text) * Convert.ToDouble(textBox21.Text);
-                energy += Convert.ToDouble(textBox21.Text) * Convert.ToDouble(comboBox42.Text);
-            }
-            if (comboBox44.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox44.Text) * Convert.ToDouble(comboBox43.Text) * Convert.ToDouble(textBox22.Text);
-                energy += Convert.ToDouble(textBox22.Text) * Convert.ToDouble(comboBox44.Text);
-            }
-            if (comboBox46.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox46.Text) * Convert.ToDouble(comboBox45.Text) * Convert.ToDouble(textBox23.Text);
-                energy += Convert.ToDouble(textBox23.Text) * Convert.ToDouble(comboBox46.Text);
-            }
-            if (comboBox48.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox48.Text) * Convert.ToDouble(comboBox47.Text) * Convert.ToDouble(textBox24.Text);
-                energy += Convert.ToDouble(textBox24.Text) * Convert.ToDouble(comboBox48.Text);
-            }
-            // This row pairs comboBox52 with comboBox107 and textBox26, not with comboBox51. The
-            // grouping follows the field declarations, not the number sequence.
-            if (comboBox52.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox52.Text) * Convert.ToDouble(comboBox107.Text) * Convert.ToDouble(textBox26.Text);
-                energy += Convert.ToDouble(textBox26.Text) * Convert.ToDouble(comboBox52.Text);
-            }
-            if (comboBox54.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox54.Text) * Convert.ToDouble(comboBox53.Text) * Convert.ToDouble(textBox27.Text);
-                energy += Convert.ToDouble(textBox27.Text) * Convert.ToDouble(comboBox54.Text);
-            }
-            if (comboBox56.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox56.Text) * Convert.ToDouble(comboBox55.Text) * Convert.ToDouble(textBox28.Text);
-                energy += Convert.ToDouble(textBox28.Text) * Convert.ToDouble(comboBox56.Text);
-            }
-            if (comboBox58.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox58.Text) * Convert.ToDouble(comboBox57.Text) * Convert.ToDouble(textBox29.Text);
-                energy += Convert.ToDouble(textBox29.Text) * Convert.ToDouble(comboBox58.Text);
-            }
-            if (comboBox60.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox60.Text) * Convert.ToDouble(comboBox59.Text) * Convert.ToDouble(textBox30.Text);
-                energy += Convert.ToDouble(textBox30.Text) * Convert.ToDouble(comboBox60.Text);
-            }
-            if (comboBox62.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox62.Text) * Convert.ToDouble(comboBox61.Text) * Convert.ToDouble(textBox31.Text);
-                energy += Convert.ToDouble(textBox31.Text) * Convert.ToDouble(comboBox62.Text);
-            }
+                if (comboBox1.Text != "0")
+                {
+                    // Each row adds the product of its two combo boxes and its text box. The factors
+                    // are multiplied, so their order has no effect; for example 2 × 3 × 100 adds 600
+                    // to the total.
+                    totalEnergy += (Convert.ToDouble(comboBox1.Text) * Convert.ToDouble(comboBox2.Text) * Convert.ToDouble(textBox2.Text));
+                    energy += Convert.ToDouble(textBox2.Text) * Convert.ToDouble(comboBox1.Text);
+                }
+                if (comboBox8.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox8.Text) * Convert.ToDouble(comboBox7.Text) * Convert.ToDouble(textBox4.Text);
+                    energy += Convert.ToDouble(textBox4.Text) * Convert.ToDouble(comboBox8.Text);
+                }
+                if (comboBox10.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox10.Text) * Convert.ToDouble(comboBox9.Text) * Convert.ToDouble(textBox5.Text);
+                    energy += Convert.ToDouble(textBox5.Text) * Convert.ToDouble(comboBox10.Text);
+                }
+                if (comboBox12.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox12.Text) * Convert.ToDouble(comboBox11.Text) * Convert.ToDouble(textBox6.Text);
+                    energy += Convert.ToDouble(textBox6.Text) * Convert.ToDouble(comboBox12.Text);
+                }
+                if (comboBox14.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox14.Text) * Convert.ToDouble(comboBox13.Text) * Convert.ToDouble(textBox7.Text);
+                    energy += Convert.ToDouble(textBox7.Text) * Convert.ToDouble(comboBox14.Text);
+                }
+                if (comboBox18.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox18.Text) * Convert.ToDouble(comboBox17.Text) * Convert.ToDouble(textBox9.Text);
+                    energy += Convert.ToDouble(textBox9.Text) * Convert.ToDouble(comboBox18.Text);
+                }
+                if (comboBox20.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox20.Text) * Convert.ToDouble(comboBox19.Text) * Convert.ToDouble(textBox10.Text);
+                    energy += Convert.ToDouble(textBox10.Text) * Convert.ToDouble(comboBox20.Text);
+                }
+                if (comboBox22.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox22.Text) * Convert.ToDouble(comboBox21.Text) * Convert.ToDouble(textBox11.Text);
+                    energy += Convert.ToDouble(textBox11.Text) * Convert.ToDouble(comboBox22.Text);
+                }
+                if (comboBox30.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox30.Text) * Convert.ToDouble(comboBox29.Text) * Convert.ToDouble(textBox15.Text);
+                    energy += Convert.ToDouble(textBox15.Text) * Convert.ToDouble(comboBox30.Text);
+                }
+                if (comboBox36.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox36.Text) * Convert.ToDouble(comboBox35.Text) * Convert.ToDouble(textBox18.Text);
+                    energy += Convert.ToDouble(textBox18.Text) * Convert.ToDouble(comboBox36.Text);
+                }
+                if (comboBox38.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox38.Text) * Convert.ToDouble(comboBox37.Text) * Convert.ToDouble(textBox19.Text);
+                    energy += Convert.ToDouble(textBox19.Text) * Convert.ToDouble(comboBox38.Text);
+                }
+                if (comboBox40.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox40.Text) * Convert.ToDouble(comboBox39.Text) * Convert.ToDouble(textBox20.Text);
+                    energy += Convert.ToDouble(textBox20.Text) * Convert.ToDouble(comboBox40.Text);
+                }
+                if (comboBox42.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox42.Text) * Convert.ToDouble(comboBox41.Text) * Convert.ToDouble(textBox21.Text);
+                    energy += Convert.ToDouble(textBox21.Text) * Convert.ToDouble(comboBox42.Text);
+                }
+                if (comboBox44.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox44.Text) * Convert.ToDouble(comboBox43.Text) * Convert.ToDouble(textBox22.Text);
+                    energy += Convert.ToDouble(textBox22.Text) * Convert.ToDouble(comboBox44.Text);
+                }
+                if (comboBox46.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox46.Text) * Convert.ToDouble(comboBox45.Text) * Convert.ToDouble(textBox23.Text);
+                    energy += Convert.ToDouble(textBox23.Text) * Convert.ToDouble(comboBox46.Text);
+                }
+                if (comboBox48.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox48.Text) * Convert.ToDouble(comboBox47.Text) * Convert.ToDouble(textBox24.Text);
+                    energy += Convert.ToDouble(textBox24.Text) * Convert.ToDouble(comboBox48.Text);
+                }
+                // This row pairs comboBox52 with comboBox107 and textBox26, not with comboBox51. The
+                // grouping follows the field declarations, not the number sequence.
+                if (comboBox52.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox52.Text) * Convert.ToDouble(comboBox107.Text) * Convert.ToDouble(textBox26.Text);
+                    energy += Convert.ToDouble(textBox26.Text) * Convert.ToDouble(comboBox52.Text);
+                }
+                if (comboBox54.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox54.Text) * Convert.ToDouble(comboBox53.Text) * Convert.ToDouble(textBox27.Text);
+                    energy += Convert.ToDouble(textBox27.Text) * Convert.ToDouble(comboBox54.Text);
+                }
+                if (comboBox56.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox56.Text) * Convert.ToDouble(comboBox55.Text) * Convert.ToDouble(textBox28.Text);
+                    energy += Convert.ToDouble(textBox28.Text) * Convert.ToDouble(comboBox56.Text);
+                }
+                if (comboBox58.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox58.Text) * Convert.ToDouble(comboBox57.Text) * Convert.ToDouble(textBox29.Text);
+                    energy += Convert.ToDouble(textBox29.Text) * Convert.ToDouble(comboBox58.Text);
+                }
+                if (comboBox60.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox60.Text) * Convert.ToDouble(comboBox59.Text) * Convert.ToDouble(textBox30.Text);
+                    energy += Convert.ToDouble(textBox30.Text) * Convert.ToDouble(comboBox60.Text);
+                }
+                if (comboBox62.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox62.Text) * Convert.ToDouble(comboBox61.Text) * Convert.ToDouble(textBox31.Text);
+                    energy += Convert.ToDouble(textBox31.Text) * Convert.ToDouble(comboBox62.Text);
+                }
 
-            if (comboBox66.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox66.Text) * Convert.ToDouble(comboBox65.Text) * Convert.ToDouble(textBox33.Text);
-                energy += Convert.ToDouble(textBox33.Text) * Convert.ToDouble(comboBox66.Text);
-            }
-            if (comboBox68.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox68.Text) * Convert.ToDouble(comboBox67.Text) * Convert.ToDouble(textBox34.Text);
-                energy += Convert.ToDouble(textBox34.Text) * Convert.ToDouble(comboBox68.Text);
-            }
-            if (comboBox72.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox72.Text) * Convert.ToDouble(comboBox71.Text) * Convert.ToDouble(textBox36.Text);
-                energy += Convert.ToDouble(textBox36.Text) * Convert.ToDouble(comboBox72.Text);
-            }
-            if (comboBox74.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox74.Text) * Convert.ToDouble(comboBox73.Text) * Convert.ToDouble(textBox37.Text);
-                energy += Convert.ToDouble(textBox37.Text) * Convert.ToDouble(comboBox74.Text);
-            }
-            if (comboBox78.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox78.Text) * Convert.ToDouble(comboBox77.Text) * Convert.ToDouble(textBox39.Text);
-                energy += Convert.ToDouble(textBox39.Text) * Convert.ToDouble(comboBox78.Text);
-            }
-            if (comboBox80.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox80.Text) * Convert.ToDouble(comboBox79.Text) * Convert.ToDouble(textBox40.Text);
-                energy += Convert.ToDouble(textBox40.Text) * Convert.ToDouble(comboBox80.Text);
-            }
-            if (comboBox92.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox92.Text) * Convert.ToDouble(comboBox91.Text) * Convert.ToDouble(textBox46.Text);
-                energy += Convert.ToDouble(textBox46.Text) * Convert.ToDouble(comboBox92.Text);
-            }
-            if (comboBox96.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox96.Text) * Convert.ToDouble(comboBox95.Text) * Convert.ToDouble(textBox48.Text);
-                energy += Convert.ToDouble(textBox48.Text) * Convert.ToDouble(comboBox96.Text);
-            }
-            if (comboBox98.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox98.Text) * Convert.ToDouble(comboBox97.Text) * Convert.ToDouble(textBox49.Text);
-                energy += Convert.ToDouble(textBox49.Text) * Convert.ToDouble(comboBox98.Text);
-            }
-            if (comboBox104.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox104.Text) * Convert.ToDouble(comboBox103.Text) * Convert.ToDouble(textBox52.Text);
-                energy += Convert.ToDouble(textBox52.Text) * Convert.ToDouble(comboBox104.Text);
-            }
-            if (comboBox106.Text != "0")
-            {
-                totalEnergy += Convert.ToDouble(comboBox106.Text) * Convert.ToDouble(comboBox105.Text) * Convert.ToDouble(textBox53.Text);
-                energy += Convert.ToDouble(textBox53.Text) * Convert.ToDouble(comboBox106.Text);
-            }
+                if (comboBox66.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox66.Text) * Convert.ToDouble(comboBox65.Text) * Convert.ToDouble(textBox33.Text);
+                    energy += Convert.ToDouble(textBox33.Text) * Convert.ToDouble(comboBox66.Text);
+                }
+                if (comboBox68.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox68.Text) * Convert.ToDouble(comboBox67.Text) * Convert.ToDouble(textBox34.Text);
+                    energy += Convert.ToDouble(textBox34.Text) * Convert.ToDouble(comboBox68.Text);
+                }
+                if (comboBox72.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox72.Text) * Convert.ToDouble(comboBox71.Text) * Convert.ToDouble(textBox36.Text);
+                    energy += Convert.ToDouble(textBox36.Text) * Convert.ToDouble(comboBox72.Text);
+                }
+                if (comboBox74.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox74.Text) * Convert.ToDouble(comboBox73.Text) * Convert.ToDouble(textBox37.Text);
+                    energy += Convert.ToDouble(textBox37.Text) * Convert.ToDouble(comboBox74.Text);
+                }
+                if (comboBox78.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox78.Text) * Convert.ToDouble(comboBox77.Text) * Convert.ToDouble(textBox39.Text);
+                    energy += Convert.ToDouble(textBox39.Text) * Convert.ToDouble(comboBox78.Text);
+                }
+                if (comboBox80.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox80.Text) * Convert.ToDouble(comboBox79.Text) * Convert.ToDouble(textBox40.Text);
+                    energy += Convert.ToDouble(textBox40.Text) * Convert.ToDouble(comboBox80.Text);
+                }
+                if (comboBox92.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox92.Text) * Convert.ToDouble(comboBox91.Text) * Convert.ToDouble(textBox46.Text);
+                    energy += Convert.ToDouble(textBox46.Text) * Convert.ToDouble(comboBox92.Text);
+                }
+                if (comboBox96.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox96.Text) * Convert.ToDouble(comboBox95.Text) * Convert.ToDouble(textBox48.Text);
+                    energy += Convert.ToDouble(textBox48.Text) * Convert.ToDouble(comboBox96.Text);
+                }
+                if (comboBox98.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox98.Text) * Convert.ToDouble(comboBox97.Text) * Convert.ToDouble(textBox49.Text);
+                    energy += Convert.ToDouble(textBox49.Text) * Convert.ToDouble(comboBox98.Text);
+                }
+                if (comboBox104.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox104.Text) * Convert.ToDouble(comboBox103.Text) * Convert.ToDouble(textBox52.Text);
+                    energy += Convert.ToDouble(textBox52.Text) * Convert.ToDouble(comboBox104.Text);
+                }
+                if (comboBox106.Text != "0")
+                {
+                    totalEnergy += Convert.ToDouble(comboBox106.Text) * Convert.ToDouble(comboBox105.Text) * Convert.ToDouble(textBox53.Text);
+                    energy += Convert.ToDouble(textBox53.Text) * Convert.ToDouble(comboBox106.Text);
+                }
 
-            textBox61.Text = totalEnergy.ToString();
+                textBox61.Text = totalEnergy.ToString();
+            }
+            catch (System.FormatException)
+            {
+                MessageBox.Show("Watts or Hours a day or Quantity is not a number");
+            }
         }
 
         /// <summary>
@@ -580,38 +587,45 @@ namespace Solar_Calculater
             }
             else
             {
-                // The total is read back from textBox61 rather than taken from the field. Whatever
-                // that box shows at click time, including a value typed by hand, is what gets
-                // divided, and it overwrites the field.
-                totalEnergy = Convert.ToDouble(textBox61.Text);
-                d1 = 0.0;
-                d2 = 0.0;
-                // Panels needed = total energy / (panel rating × charging hours). With a total of
-                // 3000, a rating of 250 and 5 hours, the divisor is 1250 and d1 is 2.4. The two
-                // inputs are multiplied, so which box holds which value does not change the
-                // result.
-                d1 = totalEnergy / (Convert.ToDouble(textBox57.Text) * Convert.ToDouble(textBox58.Text));
-                // Math.Ceiling rounds any fraction up, so 2.4 becomes 3 panels while an exact 2.0
-                // stays 2. A partial panel always counts as a whole one.
-                num1 = System.Math.Ceiling(d1);
-                if (num1 < d1)
+                try
                 {
-                    num1 = num1 + 1.0;
-                }
-                // Panels go to textBox55 and batteries to textBox56, both as whole numbers after
-                // rounding up.
-                textBox55.Text = num1.ToString();
+                    // The total is read back from textBox61 rather than taken from the field. Whatever
+                    // that box shows at click time, including a value typed by hand, is what gets
+                    // divided, and it overwrites the field.
+                    totalEnergy = Convert.ToDouble(textBox61.Text);
+                    d1 = 0.0;
+                    d2 = 0.0;
+                    // Panels needed = total energy / (panel rating × charging hours). With a total of
+                    // 3000, a rating of 250 and 5 hours, the divisor is 1250 and d1 is 2.4. The two
+                    // inputs are multiplied, so which box holds which value does not change the
+                    // result.
+                    d1 = totalEnergy / (Convert.ToDouble(textBox57.Text) * Convert.ToDouble(textBox58.Text));
+                    // Math.Ceiling rounds any fraction up, so 2.4 becomes 3 panels while an exact 2.0
+                    // stays 2. A partial panel always counts as a whole one.
+                    num1 = System.Math.Ceiling(d1);
+                    if (num1 < d1)
+                    {
+                        num1 = num1 + 1.0;
+                    }
+                    // Panels go to textBox55 and batteries to textBox56, both as whole numbers after
+                    // rounding up.
+                    textBox55.Text = num1.ToString();
 
-                // Batteries needed = total energy / (ampere-hours × voltage), since ampere-hours
-                // times volts is the energy one battery holds. With a total of 3000, 100 Ah and 12
-                // V, the divisor is 1200, d2 is 2.5 and 3 batteries are shown.
-                d2 = totalEnergy / (Convert.ToDouble(textBox59.Text) * Convert.ToDouble(textBox60.Text));
-                num2 = System.Math.Ceiling(d2);
-                if (num2 < d2)
-                {
-                    num2 = num2 + 1.0;
+                    // Batteries needed = total energy / (ampere-hours × voltage), since ampere-hours
+                    // times volts is the energy one battery holds. With a total of 3000, 100 Ah and 12
+                    // V, the divisor is 1200, d2 is 2.5 and 3 batteries are shown.
+                    d2 = totalEnergy / (Convert.ToDouble(textBox59.Text) * Convert.ToDouble(textBox60.Text));
+                    num2 = System.Math.Ceiling(d2);
+                    if (num2 < d2)
+                    {
+                        num2 = num2 + 1.0;
+                    }
+                    textBox56.Text = num2.ToString();
                 }
-                textBox56.Text = num2.ToString();
+                catch (System.FormatException)
+                {
+                    MessageBox.Show("Total energy or Power rating of panels or Hours of charging or Ampere hours of batteries or Voltage of batteries is not a number");
+                }
             }
         }
     }

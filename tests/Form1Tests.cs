@@ -125,7 +125,7 @@ namespace Solar_Calculater.Tests
         }
 
         [Fact]
-        public void MissingTotalOrInputShowsMessageAndKeepsResults()
+        public void MissingOrNonNumericInputShowsMessageAndKeepsResults()
         {
             Set("textBox55", "7");
             Set("textBox56", "8");
@@ -136,6 +136,14 @@ namespace Solar_Calculater.Tests
             Set("textBox61", "3000");
             Set("textBox59", "");
             Assert.Equal("Power rating of panels or Hours of charging or Ampere hours of batteries or Voltage of batteries is not entered", MessageOf("button1"));
+
+            Set("textBox59", "100");
+            Set("textBox57", "abc");
+            Assert.Equal("Total energy or Power rating of panels or Hours of charging or Ampere hours of batteries or Voltage of batteries is not a number", MessageOf("button1"));
+
+            Set("comboBox1", "1");
+            Assert.Equal("Watts or Hours a day or Quantity is not a number", MessageOf("button2"));
+            Assert.Equal("3000", TextOf("textBox61"));
 
             Assert.Equal("7", TextOf("textBox55"));
             Assert.Equal("8", TextOf("textBox56"));
