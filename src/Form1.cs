@@ -576,7 +576,7 @@ namespace Solar_Calculater
         /// </summary>
         private void button1_Click_1(object sender, System.EventArgs e)
         {
-            double d1, d2, num1, num2;
+            double exactPanels, exactBatteries, panels, batteries;
             if (textBox61.Text == "")
             {
                 MessageBox.Show("Calculate total energy first");
@@ -593,34 +593,34 @@ namespace Solar_Calculater
                     // that box shows at click time, including a value typed by hand, is what gets
                     // divided, and it overwrites the field.
                     totalEnergy = Convert.ToDouble(textBox61.Text);
-                    d1 = 0.0;
-                    d2 = 0.0;
+                    exactPanels = 0.0;
+                    exactBatteries = 0.0;
                     // Panels needed = total energy / (panel rating × charging hours). With a total of
-                    // 3000, a rating of 250 and 5 hours, the divisor is 1250 and d1 is 2.4. The two
-                    // inputs are multiplied, so which box holds which value does not change the
-                    // result.
-                    d1 = totalEnergy / (Convert.ToDouble(textBox57.Text) * Convert.ToDouble(textBox58.Text));
+                    // 3000, a rating of 250 and 5 hours, the divisor is 1250 and exactPanels is 2.4.
+                    // The two inputs are multiplied, so which box holds which value does not change
+                    // the result.
+                    exactPanels = totalEnergy / (Convert.ToDouble(textBox57.Text) * Convert.ToDouble(textBox58.Text));
                     // Math.Ceiling rounds any fraction up, so 2.4 becomes 3 panels while an exact 2.0
                     // stays 2. A partial panel always counts as a whole one.
-                    num1 = System.Math.Ceiling(d1);
-                    if (num1 < d1)
+                    panels = System.Math.Ceiling(exactPanels);
+                    if (panels < exactPanels)
                     {
-                        num1 = num1 + 1.0;
+                        panels = panels + 1.0;
                     }
                     // Panels go to textBox55 and batteries to textBox56, both as whole numbers after
                     // rounding up.
-                    textBox55.Text = num1.ToString();
+                    textBox55.Text = panels.ToString();
 
                     // Batteries needed = total energy / (ampere-hours × voltage), since ampere-hours
                     // times volts is the energy one battery holds. With a total of 3000, 100 Ah and 12
-                    // V, the divisor is 1200, d2 is 2.5 and 3 batteries are shown.
-                    d2 = totalEnergy / (Convert.ToDouble(textBox59.Text) * Convert.ToDouble(textBox60.Text));
-                    num2 = System.Math.Ceiling(d2);
-                    if (num2 < d2)
+                    // V, the divisor is 1200, exactBatteries is 2.5 and 3 batteries are shown.
+                    exactBatteries = totalEnergy / (Convert.ToDouble(textBox59.Text) * Convert.ToDouble(textBox60.Text));
+                    batteries = System.Math.Ceiling(exactBatteries);
+                    if (batteries < exactBatteries)
                     {
-                        num2 = num2 + 1.0;
+                        batteries = batteries + 1.0;
                     }
-                    textBox56.Text = num2.ToString();
+                    textBox56.Text = batteries.ToString();
                 }
                 catch (System.FormatException)
                 {
