@@ -593,8 +593,6 @@ namespace Solar_Calculater
                     // that box shows at click time, including a value typed by hand, is what gets
                     // divided, and it overwrites the field.
                     totalEnergy = Convert.ToDouble(textBox61.Text);
-                    exactPanels = 0.0;
-                    exactBatteries = 0.0;
                     // Panels needed = total energy / (panel rating × charging hours). With a total of
                     // 3000, a rating of 250 and 5 hours, the divisor is 1250 and exactPanels is 2.4.
                     // The two inputs are multiplied, so which box holds which value does not change
